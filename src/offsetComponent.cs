@@ -48,14 +48,14 @@ namespace offset
           Curve crv = null;
           Plane plane = new Plane(Plane.WorldXY);
           double offsetDistance = 0;
-          CurveOffsetCornerStyle cornerStyle = CurveOffsetCornerStyle.Sharp;
+          int cornerStyle = (int)CurveOffsetCornerStyle.Sharp;
 
           da.GetData(0,ref plane);
           da.GetData(1,ref crv);
           da.GetData(2,ref offsetDistance);
           da.GetData(3,ref cornerStyle);
 
-          Curve[] offsets = crv.Offset(plane,offsetDistance,0.01,cornerStyle);
+          Curve[] offsets = crv.Offset(plane,offsetDistance,0.01,(CurveOffsetCornerStyle)cornerStyle);
 
           da.SetDataList(0,offsets);
         }

@@ -48,7 +48,7 @@ namespace Grasshopper.Kernel
         class DataAccess(object[] items) : IGH_DataAccess
         {
             public IEnumerable Output;
-            public bool GetData<T>(int index, ref T destination) { destination = (T)items[index]; return true; }
+            public bool GetData<T>(int index, ref T destination) { if (items[index] is not T value) return false; destination = value; return true; }
             public bool SetDataList(int index, IEnumerable data) { Output = data; return true; }
         }
 
